@@ -28,6 +28,10 @@ namespace movieGallery3
         private System.Drawing.Point CP;
         private System.String Idioma, CHOOSEWEBSITE, DONATIONLINK;
         /// <summary>
+        /// The settings files that saveLanguage and saveZoom write in the movies' folder.
+        /// </summary>
+        private const System.String LANGUAGEFILE = "language.cfg", ZOOMFILE = "autozoom.cfg";
+        /// <summary>
         /// The number of current search matches. A value of 0 makes searchResultLoadText add the
         /// show-all line.
         /// </summary>
@@ -662,6 +666,73 @@ namespace movieGallery3
         private unsafe movie* prevMovie(movie* nodo)
         {
             return nodo->Prev;
+        }
+
+        /// <summary>
+        /// Shows nodo: its title, its plot from the .txt file beside the video, its cover, and the
+        /// covers of the eight movies before it in PC1 to PC8 and of the eight after it in NC1 to
+        /// NC8. With auto-zoom on, the boxes load synchronously and autoZoom follows the cover.
+        /// </summary>
+        private unsafe movie* loadMovie(movie* nodo)
+        {
+            if (enableAutoZoom == 1)
+                enableWaitOnLoad();
+            else
+                disableWaitOnLoad();
+            Title.Text = LPCWSTRtoString(nodo->Title);
+            System.String plot = System.IO.Path.ChangeExtension(LPCWSTRtoString(nodo->FilePath), ".txt");
+            if (System.IO.File.Exists(plot))
+                Plot.Text = System.IO.File.ReadAllText(plot);
+            else
+                Plot.Text = "";
+            System.Windows.Forms.PictureBox[] anteriores = { PC1, PC2, PC3, PC4, PC5, PC6, PC7, PC8 };
+            System.Windows.Forms.PictureBox[] siguientes = { NC1, NC2, NC3, NC4, NC5, NC6, NC7, NC8 };
+            movie* anterior = nodo, siguiente = nodo;
+            for (System.SByte vez = 0; vez < 8; vez++)
+            {
+                anterior = prevMovie(anterior);
+                siguiente = nextMovie(siguiente);
+                loadCover(anteriores[vez], anterior);
+                loadCover(siguientes[vez], siguiente);
+            }
+            System.Boolean sinCaratula = loadCover(Cover, nodo) == 0;
+            dcover.Visible = sinCaratula;
+            Error.Visible = sinCaratula;
+            if (sinCaratula)
+                noCoverErrorLoadText();
+            if (enableAutoZoom == 1)
+                autoZoom();
+            return nodo;
+        }
+
+        private unsafe movie* loadNextMovie(movie* nodo)
+        {
+            return loadMovie(nextMovie(nodo));
+        }
+
+        private unsafe movie* loadPrevMovie(movie* nodo)
+        {
+            return loadMovie(prevMovie(nodo));
+        }
+
+        /// <summary>
+        /// Points caja at nodo's cover. Returns 0, leaving caja empty, when nodo has no cover or
+        /// when the cover fails to load, which throws only while WaitOnLoad is on.
+        /// </summary>
+        private unsafe System.SByte loadCover(System.Windows.Forms.PictureBox caja, movie* nodo)
+        {
+            if (nodo->CoverPath != null)
+                try
+                {
+                    caja.ImageLocation = LPCWSTRtoString(nodo->CoverPath);
+                    return 1;
+                }
+                catch (System.Exception)
+                {
+                }
+            caja.ImageLocation = null;
+            caja.Image = null;
+            return 0;
         }
 
         /// <summary>
@@ -1458,6 +1529,124 @@ namespace movieGallery3
         }
 
         /// <summary>
+        /// Restores the saved settings, then builds peliculas from the video files of the folder
+        /// the program is started in, in order of file name, and shows the first one. With no
+        /// movie, peliculas stays null and Error says so.
+        /// </summary>
+        private unsafe void Form1_Load(System.Object sender, System.EventArgs e)
+        {
+            defaultCwidth = (System.UInt32)PC1.Width;
+            CHOOSEWEBSITE = "http://gallery-author.example/";
+            DONATIONLINK = "https://www.paypal.com/cgi-bin/webscr?cmd=_donations&business=contact%40gallery-author.example";
+
+            // Selecting the saved language sets Idioma and loads every text through
+            // LangComboBox_SelectedIndexChanged.
+            Idioma = "";
+            if (System.IO.File.Exists(LANGUAGEFILE))
+                LangComboBox.SelectedItem = System.IO.File.ReadAllText(LANGUAGEFILE);
+            if (Idioma == "")
+            {
+                controlKeysLoadText();
+                supportLoadText();
+            }
+            if (System.IO.File.Exists(ZOOMFILE))
+                AutoZoomCheckbox.Checked = System.IO.File.ReadAllText(ZOOMFILE) == "1";
+
+            System.String[] videos = { ".avi", ".mkv", ".mp4", ".m4v", ".mpg", ".mpeg", ".mov", ".wmv", ".flv", ".vob" };
+            System.String[] imagenes = { ".jpg", ".jpeg", ".png", ".bmp", ".gif" };
+            System.String[] archivos = System.IO.Directory.GetFiles(System.IO.Directory.GetCurrentDirectory());
+            System.Array.Sort(archivos, System.StringComparer.OrdinalIgnoreCase);
+            movie* inicio = null, ultimo = null;
+            foreach (System.String archivo in archivos)
+            {
+                if (System.Array.IndexOf(videos, System.IO.Path.GetExtension(archivo).ToLowerInvariant()) < 0)
+                    continue;
+                movie* nodo = (movie*)System.Runtime.InteropServices.Marshal.AllocHGlobal(sizeof(movie));
+                nodo->Title = (char*)System.Runtime.InteropServices.Marshal.StringToHGlobalUni(System.IO.Path.GetFileNameWithoutExtension(archivo));
+                nodo->FilePath = (char*)System.Runtime.InteropServices.Marshal.StringToHGlobalUni(archivo);
+                nodo->CoverPath = null;
+                foreach (System.String extension in imagenes)
+                {
+                    System.String caratula = System.IO.Path.ChangeExtension(archivo, extension);
+                    if (nodo->CoverPath == null && System.IO.File.Exists(caratula))
+                        nodo->CoverPath = (char*)System.Runtime.InteropServices.Marshal.StringToHGlobalUni(caratula);
+                }
+                if (inicio == null)
+                    inicio = nodo;
+                else
+                {
+                    ultimo->Next = nodo;
+                    nodo->Prev = ultimo;
+                }
+                ultimo = nodo;
+            }
+            if (inicio == null)
+            {
+                noMoviesFoundErrorLoadText();
+                Error.Visible = true;
+                return;
+            }
+            ultimo->Next = inicio;
+            inicio->Prev = ultimo;
+            assignId(inicio);
+            peliculas = loadMovie(inicio);
+        }
+
+        /// <summary>
+        /// Rebuilds resultList from the movies whose title contains the typed text, ignoring case,
+        /// and shows its first match. Empty text, or text that matches nothing, shows peliculas
+        /// again.
+        /// </summary>
+        private unsafe void Search_TextChanged(System.Object sender, System.EventArgs e)
+        {
+            if (peliculas == null)
+                return;
+            // The result nodes share their strings with the nodes of peliculas, so only the nodes
+            // are freed.
+            if (resultList != null)
+                deleteList(resultList);
+            resultList = null;
+            searchingNow = 0;
+            searchResultCant = 0;
+            if (Search.Text == "")
+            {
+                Matches.Visible = false;
+                peliculas = loadMovie(peliculas);
+                return;
+            }
+            movie* nodo = peliculas, ultimo = null;
+            do
+            {
+                if (LPCWSTRtoString(nodo->Title).IndexOf(Search.Text, System.StringComparison.CurrentCultureIgnoreCase) >= 0)
+                {
+                    movie* copia = (movie*)System.Runtime.InteropServices.Marshal.AllocHGlobal(sizeof(movie));
+                    *copia = *nodo;
+                    if (resultList == null)
+                        resultList = copia;
+                    else
+                    {
+                        ultimo->Next = copia;
+                        copia->Prev = ultimo;
+                    }
+                    ultimo = copia;
+                    searchResultCant++;
+                }
+                nodo = nodo->Next;
+            } while (nodo != peliculas);
+            searchResultLoadText();
+            Matches.Visible = true;
+            if (resultList == null)
+            {
+                peliculas = loadMovie(peliculas);
+                return;
+            }
+            ultimo->Next = resultList;
+            resultList->Prev = ultimo;
+            searchingNow = 1;
+            resultList = loadMovie(resultList);
+        }
+
+        /// <summary>
         /// Collapses the outermost pair whose PC box is exactly defaultCwidth wide, scanning from
         /// pair 8 inwards, so each press removes at most one pair. Pair 1 is never collapsed here.
         /// A pair at any other width, such as the 50 set by the zoom methods, is not collapsed.
@@ -2183,6 +2372,33 @@ namespace movieGallery3
         }
 
         /// <summary>
+        /// Opens nodo's video file with the system's default player.
+        /// </summary>
+        private unsafe void seeMovie(movie* nodo)
+        {
+            System.Diagnostics.Process.Start(LPCWSTRtoString(nodo->FilePath));
+        }
+        /// <summary>
+        /// Returns the address for mode: "info" and "trailer" look up nodo's title through
+        /// imFeelingLuckyString; "website" and "donation" are the author's links, for which nodo
+        /// may be null.
+        /// </summary>
+        private unsafe System.String generateLink(movie* nodo, System.String mode)
+        {
+            switch (mode)
+            {
+                case "info":
+                    return imFeelingLuckyString() + System.Uri.EscapeDataString(LPCWSTRtoString(nodo->Title) + " imdb");
+                case "trailer":
+                    return imFeelingLuckyString() + System.Uri.EscapeDataString(LPCWSTRtoString(nodo->Title) + " trailer");
+                case "website":
+                    return CHOOSEWEBSITE;
+                case "donation":
+                    return DONATIONLINK;
+            }
+            return "";
+        }
+        /// <summary>
         /// Process.Start with a URL opens it in the user's default browser. nodo may be null for
         /// modes that do not depend on a movie, as MyLink_Click and Support_Click pass it.
         /// </summary>
@@ -2372,6 +2588,20 @@ namespace movieGallery3
             else
                 enableAutoZoom = 0;
             saveZoom();
+        }
+        /// <summary>
+        /// Keeps Idioma in LANGUAGEFILE, in the folder the program is started in, for Form1_Load.
+        /// </summary>
+        private void saveLanguage()
+        {
+            System.IO.File.WriteAllText(LANGUAGEFILE, Idioma);
+        }
+        /// <summary>
+        /// Keeps enableAutoZoom, 0 or 1, in ZOOMFILE beside LANGUAGEFILE.
+        /// </summary>
+        private void saveZoom()
+        {
+            System.IO.File.WriteAllText(ZOOMFILE, enableAutoZoom.ToString());
         }
     }
 }
