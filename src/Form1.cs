@@ -716,6 +716,24 @@ namespace movieGallery3
         }
 
         /// <summary>
+        /// Links nodo in at the end of the ring that starts at inicio, just before inicio, and
+        /// returns the ring's start. With a null inicio, nodo becomes a ring linked to itself.
+        /// </summary>
+        private unsafe movie* appendNode(movie* inicio, movie* nodo)
+        {
+            if (inicio == null)
+            {
+                nodo->Next = nodo->Prev = nodo;
+                return nodo;
+            }
+            nodo->Next = inicio;
+            nodo->Prev = inicio->Prev;
+            inicio->Prev->Next = nodo;
+            inicio->Prev = nodo;
+            return inicio;
+        }
+
+        /// <summary>
         /// Points caja at nodo's cover. Returns 0, leaving caja empty, when nodo has no cover or
         /// when the cover fails to load, which throws only while WaitOnLoad is on.
         /// </summary>
@@ -1556,7 +1574,7 @@ namespace movieGallery3
             System.String[] imagenes = { ".jpg", ".jpeg", ".png", ".bmp", ".gif" };
             System.String[] archivos = System.IO.Directory.GetFiles(System.IO.Directory.GetCurrentDirectory());
             System.Array.Sort(archivos, System.StringComparer.OrdinalIgnoreCase);
-            movie* inicio = null, ultimo = null;
+            movie* inicio = null;
             foreach (System.String archivo in archivos)
             {
                 if (System.Array.IndexOf(videos, System.IO.Path.GetExtension(archivo).ToLowerInvariant()) < 0)
@@ -1571,14 +1589,7 @@ namespace movieGallery3
                     if (nodo->CoverPath == null && System.IO.File.Exists(caratula))
                         nodo->CoverPath = (char*)System.Runtime.InteropServices.Marshal.StringToHGlobalUni(caratula);
                 }
-                if (inicio == null)
-                    inicio = nodo;
-                else
-                {
-                    ultimo->Next = nodo;
-                    nodo->Prev = ultimo;
-                }
-                ultimo = nodo;
+                inicio = appendNode(inicio, nodo);
             }
             if (inicio == null)
             {
@@ -1586,8 +1597,6 @@ namespace movieGallery3
                 Error.Visible = true;
                 return;
             }
-            ultimo->Next = inicio;
-            inicio->Prev = ultimo;
             assignId(inicio);
             peliculas = loadMovie(inicio);
         }
@@ -1614,21 +1623,14 @@ namespace movieGallery3
                 peliculas = loadMovie(peliculas);
                 return;
             }
-            movie* nodo = peliculas, ultimo = null;
+            movie* nodo = peliculas;
             do
             {
                 if (LPCWSTRtoString(nodo->Title).IndexOf(Search.Text, System.StringComparison.CurrentCultureIgnoreCase) >= 0)
                 {
                     movie* copia = (movie*)System.Runtime.InteropServices.Marshal.AllocHGlobal(sizeof(movie));
                     *copia = *nodo;
-                    if (resultList == null)
-                        resultList = copia;
-                    else
-                    {
-                        ultimo->Next = copia;
-                        copia->Prev = ultimo;
-                    }
-                    ultimo = copia;
+                    resultList = appendNode(resultList, copia);
                     searchResultCant++;
                 }
                 nodo = nodo->Next;
@@ -1640,8 +1642,6 @@ namespace movieGallery3
                 peliculas = loadMovie(peliculas);
                 return;
             }
-            ultimo->Next = resultList;
-            resultList->Prev = ultimo;
             searchingNow = 1;
             resultList = loadMovie(resultList);
         }
