@@ -248,6 +248,7 @@ namespace movieGallery3
             // 
             resources.ApplyResources(this.Plot, "Plot");
             this.Plot.Name = "Plot";
+            this.Plot.TabStop = false;
             // 
             // Loadr
             // 
@@ -609,6 +610,7 @@ namespace movieGallery3
             this.Controls.Add(this.PC8);
             this.Controls.Add(this.NC7);
             this.Controls.Add(this.NC8);
+            this.ActiveControl = this.Search;
             this.Cursor = System.Windows.Forms.Cursors.Default;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.KeyPreview = true;

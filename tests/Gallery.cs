@@ -57,7 +57,17 @@ namespace movieGallery3.Tests
             typeof(Form1).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, args);
         public object Field(string name) =>
             typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
-        public void Key(Keys key) => Call("Form1_KeyDown", Form, new KeyEventArgs(key));
+        /// <summary>
+        /// Sends the key as the keyboard does: a WM_KEYDOWN first goes through the focused
+        /// control's PreProcessMessage, and only a key it does not take reaches Form1_KeyDown.
+        /// </summary>
+        public void Key(Keys key)
+        {
+            Control focused = Form.ActiveControl ?? Form;
+            var down = Message.Create(focused.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            if (!focused.PreProcessMessage(ref down))
+                Call("Form1_KeyDown", Form, new KeyEventArgs(key));
+        }
         public void Click(string handler) => Call(handler, Form, EventArgs.Empty);
         public void Type(string text) => ((TextBox)this["Search"]).Text = text;
 
