@@ -707,14 +707,17 @@ namespace movieGallery3
             return nodo;
         }
 
+        /// <summary>
+        /// A null nodo, an empty gallery, is returned as it is.
+        /// </summary>
         private unsafe movie* loadNextMovie(movie* nodo)
         {
-            return loadMovie(nextMovie(nodo));
+            return nodo == null ? null : loadMovie(nextMovie(nodo));
         }
 
         private unsafe movie* loadPrevMovie(movie* nodo)
         {
-            return loadMovie(prevMovie(nodo));
+            return nodo == null ? null : loadMovie(prevMovie(nodo));
         }
 
         /// <summary>
@@ -1389,7 +1392,7 @@ namespace movieGallery3
             if (Idioma == "Español")
                 Error.Text = "No se encontraron películas.";
             if (Idioma == "Português")
-                Error.Text = "Há filmes foram encontrados.";
+                Error.Text = "Nenhum filme foi encontrado.";
             if (Idioma == "Deutsch")
                 Error.Text = "Keine Filme gefunden.";
             if (Idioma == "Française")
@@ -1883,12 +1886,13 @@ namespace movieGallery3
                     Trailerb.BackColor = System.Drawing.Color.FromName("whitesmoke");
                 }
             }
-            // Backspace closes the browser only when it is visible. Otherwise the key is not
-            // suppressed and reaches Search as an ordinary delete.
+            // Backspace closes the browser only when it is visible, and is then suppressed so that
+            // it does not also delete in Search. Otherwise it reaches Search as an ordinary delete.
             if (e.KeyCode == System.Windows.Forms.Keys.Back)
             {
                 if (Browser.Visible == true)
                 {
+                    e.SuppressKeyPress = true;
                     hideBrowser();
                 }
             }
@@ -1914,8 +1918,8 @@ namespace movieGallery3
 
         /// <summary>
         /// Each NCn box moves n movies forward and each PCn box moves n movies back. Each step is
-        /// one loadNextMovie or loadPrevMovie call on the list selected by searchingNow. No null
-        /// check is made on the list here.
+        /// one loadNextMovie or loadPrevMovie call on the list selected by searchingNow, which
+        /// leave a null list, with no movies loaded, as it is.
         /// </summary>
         private unsafe void NC1_Click(System.Object sender, System.EventArgs e)
         {

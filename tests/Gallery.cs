@@ -58,18 +58,31 @@ namespace movieGallery3.Tests
         public object Field(string name) =>
             typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
         /// <summary>
-        /// Sends the key as the keyboard does: a WM_KEYDOWN first goes through the focused
-        /// control's PreProcessMessage, and only a key it does not take reaches Form1_KeyDown.
+        /// Sends the key as the keyboard does: a WM_KEYDOWN, and for Backspace, Tab and Enter the
+        /// WM_CHAR that follows it, each go through the focused control's PreProcessMessage, and
+        /// one it does not take goes to the control's window procedure, where KeyPreview hands it
+        /// to the form's key handlers before the control acts on it.
         /// </summary>
         public void Key(Keys key)
         {
+            Send(0x100, key);
+            if (key == Keys.Back || key == Keys.Tab || key == Keys.Return)
+                Send(0x102, key);
+        }
+        void Send(int msg, Keys key)
+        {
             Control focused = Form.ActiveControl ?? Form;
-            var down = Message.Create(focused.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
-            if (!focused.PreProcessMessage(ref down))
-                Call("Form1_KeyDown", Form, new KeyEventArgs(key));
+            var message = Message.Create(focused.Handle, msg, (IntPtr)key, IntPtr.Zero);
+            if (!focused.PreProcessMessage(ref message))
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(focused, new object[] { message });
         }
         public void Click(string handler) => Call(handler, Form, EventArgs.Empty);
-        public void Type(string text) => ((TextBox)this["Search"]).Text = text;
+        public void Type(string text)
+        {
+            var search = (TextBox)this["Search"];
+            search.Text = text;
+            search.SelectionStart = text.Length;
+        }
 
         public void Dispose()
         {

@@ -92,15 +92,19 @@ namespace movieGallery3.Tests
         }
 
         [Fact]
-        public void EmptyFolderSaysSoAndKeysDoNothing()
+        public void EmptyFolderSaysSoAndKeysAndClicksDoNothing()
         {
             using (var g = new Gallery().Start())
             {
                 foreach (var key in new[] { Keys.Right, Keys.Tab, Keys.Return, Keys.ShiftKey | Keys.Shift })
                     g.Key(key);
+                g.Click("NC1_Click");
+                g.Click("PC8_Click");
                 Assert.True(g.Shown("Error"));
                 Assert.Equal("No movies were found.", g.Text("Error"));
                 Assert.Equal("", g.Text("Title"));
+                ((ComboBox)g["LangComboBox"]).SelectedItem = "Português";
+                Assert.Equal("Nenhum filme foi encontrado.", g.Text("Error"));
             }
         }
 

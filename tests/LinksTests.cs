@@ -64,6 +64,7 @@ namespace movieGallery3.Tests
             using (var g = new Gallery().Movie("Heat").Start())
             {
                 var loaded = new WebBrowserDocumentCompletedEventArgs(new Uri(Lucky + "Heat%20imdb"));
+                g.Type("he");
                 g.Key(Keys.ShiftKey | Keys.Shift);
                 Assert.True(g.Shown("webProgressBar"));
                 Assert.Equal(0, ((ProgressBar)g["webProgressBar"]).Value);
@@ -76,6 +77,9 @@ namespace movieGallery3.Tests
                 Assert.Equal(new[] { 50, 0 }, new[] { g.Width("PC3"), g.Width("NC4") });
                 g.Key(Keys.Back);
                 Assert.False(g.Shown("Browser") || g.Shown("Cbl"));
+                Assert.Equal("he", g.Text("Search"));
+                g.Key(Keys.Back);
+                Assert.Equal("h", g.Text("Search"));
 
                 g.Click("Infob_Click");
                 g.Call("Browser_DocumentCompleted", g["Browser"], loaded);
