@@ -1326,46 +1326,40 @@ namespace movieGallery3
         /// </summary>
         private void searchResultLoadText()
         {
-            System.UInt64 Matchesint;
             if (Idioma == "English" || Idioma == "")
             {
-                Matchesint = searchResultCant;
-                if (Matchesint == 1)
+                if (searchResultCant == 1)
                     Matches.Text = "1 result.";
                 else
-                    Matches.Text = Matchesint + " results.";
+                    Matches.Text = searchResultCant + " results.";
             }
             if (Idioma == "Español")
             {
-                Matchesint = searchResultCant;
-                if (Matchesint == 1)
+                if (searchResultCant == 1)
                     Matches.Text = "1 resultado.";
                 else
-                    Matches.Text = Matchesint + " resultados.";
+                    Matches.Text = searchResultCant + " resultados.";
             }
             if (Idioma == "Português")
             {
-                Matchesint = searchResultCant;
-                if (Matchesint == 1)
+                if (searchResultCant == 1)
                     Matches.Text = "1 resultado.";
                 else
-                    Matches.Text = Matchesint + " resultados.";
+                    Matches.Text = searchResultCant + " resultados.";
             }
             if (Idioma == "Deutsch")
             {
-                Matchesint = searchResultCant;
-                if (Matchesint == 1)
+                if (searchResultCant == 1)
                     Matches.Text = "1 ergebnis.";
                 else
-                    Matches.Text = Matchesint + " ergebnisse.";
+                    Matches.Text = searchResultCant + " ergebnisse.";
             }
             if (Idioma == "Française")
             {
-                Matchesint = searchResultCant;
-                if (Matchesint == 1)
+                if (searchResultCant == 1)
                     Matches.Text = "1 résultat.";
                 else
-                    Matches.Text = Matchesint + " résultats.";
+                    Matches.Text = searchResultCant + " résultats.";
             }
             // Appended to the count text set above, so that text must already be in place.
             if (searchResultCant == 0)
