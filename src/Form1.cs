@@ -900,8 +900,7 @@ namespace movieGallery3
             webLoaded = -1;
             Browser.Visible = false;
             Cbl.Visible = false;
-            System.Uri addressFavIcon = new System.Uri("about:blank");
-            Browser.Url = addressFavIcon;
+            Browser.Url = new System.Uri("about:blank");
             // Focus is retried until it succeeds, so it is attempted only when Search is enabled
             // and visible and can take focus.
             if (Search.Enabled == true && Search.Visible == true)
@@ -2420,8 +2419,7 @@ namespace movieGallery3
             System.String link = generateLink(nodo, mode);
 
             // new Uri throws UriFormatException if the generated link is not a valid absolute URI.
-            System.Uri addressFavIcon = new System.Uri(link);
-            Browser.Url = addressFavIcon;
+            Browser.Url = new System.Uri(link);
         }
 
         private unsafe void Infob_Click(System.Object sender, System.EventArgs e)
@@ -2463,8 +2461,7 @@ namespace movieGallery3
         {
             webLoaded = 1;
             webProgressBar.Visible = false;
-            System.Uri Favi = new System.Uri("about:blank");
-            if (Browser.Url != Favi)
+            if (Browser.Url != new System.Uri("about:blank"))
             {
                 Browser.Visible = true;
                 Cbl.Visible = true;
