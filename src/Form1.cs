@@ -1249,15 +1249,13 @@ namespace movieGallery3
         /// </summary>
         private System.Single imageGetAspectRatio(System.Drawing.Image imagen)
         {
-            System.Single razon;
-            System.Double anchoD;//comparador
+            System.Double anchoD;
             if (imagen == null) //-> dont delete or it will crash while conflict with try
                 return 0;
             // Width is widened to Double first so the division is not integer division. For
             // example, 300×450 gives 0.667 instead of 0.
             anchoD = imagen.Width;
-            razon = (System.Single)(anchoD / imagen.Height);
-            return razon;
+            return (System.Single)(anchoD / imagen.Height);
         }
         /// <summary>
         /// Chooses how many neighbour covers to show from the current cover's width divided by its
