@@ -864,8 +864,6 @@ namespace movieGallery3
             return 1;
         }
 
-#pragma warning disable 1591
-
         /// <summary>
         /// Everything appended after "q=" becomes the search query, so appended text should be
         /// URL-encoded.
